@@ -1,0 +1,7 @@
+namespace NotJavaScript
+{
+	public interface ICommentHandler
+	{
+		void HandleComment(string x);
+	}
+}

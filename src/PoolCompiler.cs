@@ -1,0 +1,270 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+
+using NotJavaScript.Parser;
+using Antlr.Runtime;
+
+namespace NotJavaScript.Tree
+{		
+		internal class PoolCompiler
+		{
+			public static string ReadPool(string filename)
+			{
+				StreamReader sr = new StreamReader(filename);
+				string res = sr.ReadToEnd();
+				sr.Close();
+				
+				return res;
+			}
+			
+			public static List<GlobalDecl> BuildPool(string code)
+			{
+				NJSParserParser Parser = 
+					new NJSParserParser(
+						new CommonTokenStream(
+							new NJSParserLexer(
+								new ANTLRStringStream(code))));
+				
+				return Parser.file();	// Might throw a syntax error
+			}
+
+			public static void CompileNamespaceDeclare(List<GlobalDecl> G,string nsName,StreamWriter nsFile)
+			{
+				foreach(GlobalDecl gd in G)
+				{
+					if(gd is NamedContractType)
+					{
+						nsFile.WriteLine((gd as NamedContractType)._Prototype());
+					}
+					if(gd is NamedFunction)
+					{
+						if((gd as NamedFunction).Export)
+							nsFile.WriteLine((gd as NamedFunction)._Prototype(nsName));
+					}
+				}
+			}
+			
+			public static Environment Compile(List<GlobalDecl> G,Chunky settings,
+				string ns,string libName,string driName,string asmName)
+			{
+				try
+				{
+					Environment Env=new Environment(ns);
+					
+					Console.WriteLine("=> "+ns);
+					List<string> nsList=new List<string>();
+
+					// Generate a list of using namespaces
+					foreach(GlobalDecl gd in G)
+					{
+						if(gd is UsingNamespace)
+						{
+							nsList.Add((gd as UsingNamespace).Ident);
+						}
+					}
+					
+					// Add the contents of all the using namespace files to
+					// this G statement list. Any clashes wont be caught here yet.
+					foreach(string t in nsList)
+					{
+						string nsPoolName=settings.NamespaceDestination+t.ToLower()+".namespace.seldetra";
+						string poolcode=ReadPool(nsPoolName).Trim();
+						
+						if(poolcode.Length>0)
+						{
+							List<GlobalDecl> nsG=BuildPool(poolcode);
+							foreach(GlobalDecl gg in nsG) G.Add(gg);
+						}					
+					}
+	
+					//
+					// Go thru & get all the types/contracts
+					//
+					foreach(GlobalDecl gd in G)
+					{
+						if(gd is NamedContractType)
+						{
+							(gd as NamedContractType).Compile(Env);
+						}
+						
+						if(gd is ServiceImport)
+						{
+							(gd as ServiceImport).Compile(Env);
+						}
+
+						if(gd is LinkInto)
+						{
+							(gd as LinkInto).Compile(Env);
+						}
+					}
+	
+					// Name resolving/type checking
+					foreach(GlobalDecl gd in G)
+					{
+						if(gd is NamedPrototype)
+						{
+							NamedPrototype np=gd as NamedPrototype;
+							np.Compile0(Env);
+						}
+						if(gd is NamedFunction)
+						{
+							NamedFunction nf=gd as NamedFunction;
+							nf.Compile0(Env);
+						}
+					}
+	
+					// compile the bodies of functions
+					bool isMain=false;
+					foreach(GlobalDecl gd in G)
+					{
+						if(gd is NamedFunction)
+						{
+							NamedFunction nf=gd as NamedFunction;
+							if(nf.name.Equals("main")) isMain=true;
+							nf.Compile1(Env);
+						}
+					}
+					
+					// code dumps
+					StreamWriter cmpFile=new StreamWriter(libName);
+					cmpFile.WriteLine("<?php ");
+					
+					// Write the using file path library includes
+					foreach(string f in nsList)
+					{
+						cmpFile.WriteLine("require_once(\""+f+".library.php\");");
+					}
+					
+					
+					Env.DumpHeader(cmpFile);
+					cmpFile.WriteLine("?>");
+					cmpFile.Flush();
+					cmpFile.Close();
+					
+					StreamWriter nsFile=new StreamWriter(asmName);
+					nsFile.WriteLine("var "+ns+" = new Object();");
+					
+					cmpFile=new StreamWriter(driName);
+					cmpFile.WriteLine("<?php ");
+					
+					cmpFile.WriteLine("include(\""+"current.driver.seldetra.php\");");
+					cmpFile.WriteLine("require_once(\""+ns+".library.php\");");
+
+
+					int gon=0;
+					int gpn=0;
+					foreach(GlobalDecl gd in G)
+					{
+						if(gd is NamedFunction)
+						{
+							NamedFunction nf=gd as NamedFunction;
+							if(nf.Properties.CommandGET)
+								gon++;
+							if(nf.Properties.CommandPOST)
+								gpn++;
+						}
+					}
+					
+					if(gon>0)
+					{
+						cmpFile.WriteLine("if(isset($_GET[\"cmd\"])) {");
+						foreach(GlobalDecl gd in G)
+						{
+							if(gd is NamedFunction)
+							{
+								NamedFunction nf=gd as NamedFunction;
+								if(nf.Properties.CommandGET)
+								{
+									cmpFile.WriteLine("if($_GET[\"cmd\"]==\""+nf.name+"\") {");
+									CompileFunctionDriver( "$_GET",nf.args.Args,ns,nf.name,cmpFile,nsFile,"GET" );
+									cmpFile.WriteLine("exit;");
+									cmpFile.WriteLine("}");
+								}
+							}
+						}
+						cmpFile.WriteLine("}");
+					}
+					
+					if(gpn>0)
+					{
+						cmpFile.WriteLine("if(isset($_POST[\"cmd\"])) {");
+						foreach(GlobalDecl gd in G)
+						{
+							if(gd is NamedFunction)
+							{
+								NamedFunction nf=gd as NamedFunction;
+								if(nf.Properties.CommandPOST)
+								{
+									cmpFile.WriteLine("if($_POST[\"cmd\"]==\""+nf.name+"\") {");
+									CompileFunctionDriver( "$_POST",nf.args.Args,ns,nf.name,cmpFile,nsFile,"POST" );
+									cmpFile.WriteLine("exit;");
+									cmpFile.WriteLine("}");
+								}
+							}
+						}
+						cmpFile.WriteLine("}");
+					}
+					cmpFile.WriteLine("SELDETRA_SYSTEM_server('"+ns+"');");
+					if(isMain) cmpFile.WriteLine("main();");
+					cmpFile.WriteLine("?>");
+					cmpFile.Flush();
+					cmpFile.Close();
+					
+					nsFile.Flush();
+					nsFile.Close();
+					return Env;
+				}
+				catch(Exception ex) { throw ex; }
+				
+			}
+
+			public static void CompileFunctionDriver(
+				string Arr,List<Field> Args,string ns,string fn,
+				StreamWriter sw,StreamWriter sw2,string method)
+			{
+					string vars="";
+					foreach(Field x in Args)
+					{
+						if(vars.Length>0) vars+=",";
+						vars+="$"+x.Name;
+						
+						sw.WriteLine("if(!isset("+Arr+"[\""+x.Name+"\"]))"+
+						             " { echo(\"alt:Missing Parameter: "+x.Name+" ["+x.Typ.str()+
+						             "] in "+ns+"::"+fn+"();\"); exit; }");
+
+						if(x.Typ is Type_Integer)
+						{
+							sw.WriteLine("$"+x.Name+"=intval("+Arr+"[\""+x.Name+"\"]);");
+						}
+						else
+						if(x.Typ is Type_Real)
+						{
+							sw.WriteLine("$"+x.Name+"=floatval("+Arr+"[\""+x.Name+"\"]);");
+						}
+						else
+						if(x.Typ is Type_String)
+						{
+							sw.WriteLine("$"+x.Name+"="+Arr+"[\""+x.Name+"\"];");
+						}
+						else
+						{
+							throw new Exception("command only takes int,string,real:");
+						}
+					}
+
+					sw.WriteLine(ns+"_NS_"+fn+"("+vars+");");
+
+					sw2.WriteLine(ns+"."+fn+"_"+method+" = function(o)");
+					sw2.WriteLine("{");
+					sw2.WriteLine("\tvar q = 'cmd="+fn+"';");
+					
+					foreach(Field x in Args)
+					{
+						sw2.WriteLine("\tq += '&"+x.Name+"='+o."+x.Name+";");
+					}
+					sw2.WriteLine("\tajax.simple"+method+"('"+ns+".driver.php',q);");
+					sw2.WriteLine("};");
+			}
+		}
+}
