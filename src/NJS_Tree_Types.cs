@@ -1,9 +1,12 @@
 using System;
 using System.Xml.Serialization;
-using NotJavaScript.Types;
 
 namespace NotJavaScript.Tree
 {
+    public interface GlobalDecl
+    {
+    }
+
     public class NamedEnumeration : GlobalDecl
     {
         public Type_EnumerationBySet Enum;

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Transform.MassSHARD;
 
 namespace NotJavaScript.Tree {
 	public class Assignment {
@@ -181,7 +180,7 @@ namespace NotJavaScript.Tree {
 					string x = L.ToString();
 					if(I) x=x+"+1";
 					if(D) x=x+"-1";
-					((exprL as PhpOf2)._PhpOf2(E,O,x));
+					(exprL as PhpOf2)._PhpOf2(E,O,x);
 				} else {
 					StringWriter R = new StringWriter();
 					exprL._PhpOf(E,L);

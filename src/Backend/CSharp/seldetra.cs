@@ -1,4 +1,3 @@
-using NotJavaScript.Grammar;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 

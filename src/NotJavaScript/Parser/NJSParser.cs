@@ -5,7 +5,6 @@ namespace NotJavaScript.Parser {
     using NotJavaScript.Tree;
     using NotJavaScript.Parser;
     using NotJavaScript;
-    using MASS;
 
     
     public partial class NJSParserParser : Parser {

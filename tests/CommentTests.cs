@@ -1,0 +1,24 @@
+using Xunit;
+
+namespace Seldetra.Tests
+{
+    /// <summary>SCOPE.md job 4: comments are removed before parsing, strings keep theirs.</summary>
+    public class CommentTests
+    {
+        [Fact]
+        public void CommentsGoAndStringsKeepSlashes()
+        {
+            Run r = Run.App("// top\nvoid main() { /* one\n two */ print \"a//b\"; // end\n print '/*c*/'; }\n");
+
+            Assert.Contains("function main(){echo(\"a//b\");echo('/*c*/');}", r.Library);
+        }
+
+        [Fact]
+        public void BlockCommentKeepsTheLinesOfWhatFollows()
+        {
+            Run r = Run.App("void main()\n{\n  /* a\n  b */ int x = ;\n}\n");
+
+            Assert.Contains("line 4:16 ", r.Err);
+        }
+    }
+}
