@@ -10,7 +10,7 @@ namespace NotJavaScript
         public String[] Binds;
 
         public Boolean NoEpicFail;
-        public String NamespaceDestination = ".\\";
+        public String NamespaceDestination = "." + Path.DirectorySeparatorChar;
 
         public Chunky()
         {
@@ -47,9 +47,9 @@ namespace NotJavaScript
 					System.IO.Directory.CreateDirectory(v);
                 }
                 NamespaceDestination = v;
-                if (NamespaceDestination[NamespaceDestination.Length - 1] != '\\')
+                if (NamespaceDestination[NamespaceDestination.Length - 1] != Path.DirectorySeparatorChar)
                 {
-                    NamespaceDestination += '\\';
+                    NamespaceDestination += Path.DirectorySeparatorChar;
                 }
 
             }
