@@ -229,7 +229,7 @@ namespace NotJavaScript.Tree
             String rz = "{";
             foreach (String x in Members.Keys)
             {
-                rz += x + " " + Members[x].str() + ";";
+                rz += Members[x].str() + " " + x + ";";
             }
             rz += "}";
             return rz;
@@ -237,10 +237,10 @@ namespace NotJavaScript.Tree
 
         public String str2(String N)
         {
-            String rz = "constract " + N + " {";
+            String rz = "contract " + N + " {";
             foreach (String x in Members.Keys)
             {
-                rz += x + " " + Members[x].str() + ";";
+                rz += Members[x].str() + " " + x + ";";
             }
             rz += "}";
             return rz;
