@@ -37,6 +37,10 @@ namespace NotJavaScript.Tree
 					{
 						nsFile.WriteLine((gd as NamedContractType)._Prototype());
 					}
+					if(gd is NamedEnumeration)
+					{
+						nsFile.WriteLine((gd as NamedEnumeration)._Prototype());
+					}
 					if(gd is NamedFunction)
 					{
 						if((gd as NamedFunction).Export)
@@ -86,6 +90,11 @@ namespace NotJavaScript.Tree
 						if(gd is NamedContractType)
 						{
 							(gd as NamedContractType).Compile(Env);
+						}
+
+						if(gd is NamedEnumeration)
+						{
+							(gd as NamedEnumeration).Compile(Env);
 						}
 						
 						if(gd is ServiceImport)

@@ -40,11 +40,13 @@ namespace Seldetra.Tests
         }
 
         [Fact]
-        public void BackquotedNameIsAColumnInsideASelectCondition()
+        public void BackquotedNameIsAColumnOnlyInsideASelectCondition()
         {
-            Run r = Run.App("link contract U { int age; };\nU[] f(int m) { U[] r; database { r = select<U, people> where `age` >= {m}; } return r; }");
+            Run r = Run.App("enum Color |red,green|;\nlink contract U { Color c; };\n"
+                + "U[] f() { U[] r; database { r = select<U, people> where `c` = {`red`}; } Color k = `green`; return r; }");
 
-            Assert.Contains("' WHERE `age`>='.SECUREN($m).';'", r.Library);
+            Assert.Contains("' WHERE `c`='.SECURE('red').';');", r.Library);
+            Assert.Contains("$k='green';", r.Library);
         }
     }
 }
