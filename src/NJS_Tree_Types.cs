@@ -80,7 +80,11 @@ namespace NotJavaScript.Tree
         sl=sl+"$p"+n+"";
       }
       E.AddFunction(Here,Typ);
-      E.WriteLine("class FUNPTR_"+Here+"");
+      E.WriteLine("function "+E.CurrentNameSpace+"_NS_"+Here+"("+sl+")");
+      E.WriteLine("{");
+      E.WriteLine("	return "+Ident+"("+sl+");");
+      E.WriteLine("}");
+      E.WriteLine("class FUNPTR_"+E.CurrentNameSpace+"_NS_"+Here+"");
       E.WriteLine("{");
       E.WriteLine("	public function Ev("+sl+")");
       E.WriteLine("	{");

@@ -106,6 +106,11 @@ namespace NotJavaScript.Tree
 						{
 							(gd as LinkInto).Compile(Env);
 						}
+
+						if(gd is ServiceInclude)
+						{
+							(gd as ServiceInclude).Compile(Env);
+						}
 					}
 	
 					// Name resolving/type checking
