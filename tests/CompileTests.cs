@@ -36,6 +36,7 @@ namespace Seldetra.Tests
     if (b) print 1; else print 2;
     ;
     { print ""blk""; }
+    if (a < 0) throw ""bad"";
 }");
             string lib = r.Library;
             Assert.Contains("$a=7;$s=\"ab\";$b=TRUE;$a-=1;$a*=2;$a/=3;$a%=4;$a++;$a--;$a+=1;", lib);
@@ -47,6 +48,7 @@ namespace Seldetra.Tests
             Assert.Contains("while($a>0)$a--;", lib);
             Assert.Contains("if($b) { echo(1);} else {echo(2);}", lib);
             Assert.Contains("{echo(\"blk\");}", lib);
+            Assert.Contains("if($a<0) { throw new Exception(\"bad\");}", lib);
         }
 
         [Fact]
@@ -62,13 +64,14 @@ void main()
     P p = new P; p.x = 1; print p.x;
     print a > 1 ? 1 : 2;
     P q = null;
+    print {a: 1, b: ""x""};
 }");
             string lib = r.Library;
             Assert.Contains("echo(pow(2,3));echo(7%2);echo(-$a);echo(!$b);echo($b xor $b);echo($b&&$b||$b);", lib);
             Assert.Contains("echo(strcmp(\"a\",\"b\")<0);echo(strcmp($s,\"x\")==0);echo($s.\"!\");", lib);
             Assert.Contains("echo(3.141592653589793);echo(3.25*$r);echo(strlen($s));echo(count($xs));echo($xs[1]);", lib);
             Assert.Contains("$p=new CONTRACT_P();$p->x=1;echo($p->x);", lib);
-            Assert.Contains("echo($a>1?1:2);$q=NULL;", lib);
+            Assert.Contains("echo($a>1?1:2);$q=NULL;print_r(new app_NS_0_OBJECT(1,\"x\"));}", lib);
         }
 
         [Fact]
@@ -86,6 +89,32 @@ void main()
             Assert.Contains("class CLOSURE_app_0{	private $_k;	public function Ev($y)	{		$k=$this->_k;", lib);
             Assert.Contains("$f=new FUNPTR_app_NS_inc();echo(_I_($f)->Ev(1));", lib);
             Assert.Contains("$g=new CLOSURE_app_0($k);echo(_I_($g)->Ev(3));", lib);
+        }
+    
+        [Fact]
+        public void ElementAndMemberAssignments()
+        {
+            Run r = Run.App(@"contract P { int x; };
+void main()
+{
+    int[][] m = [[1,2],[3,4]]; m[0][1] = 5;
+    P[] ps = new P[]; ps[0] = new P; ps[0].x++; ps[0].x -= 2;
+}");
+            Assert.Contains("_S_($m[0],1,5);$ps=array();$ps[0]=new CONTRACT_P();$ps[0]->x=$ps[0]->x+1;$ps[0]->x=$ps[0]->x-2;", r.Library);
+        }
+
+        [Theory]
+        [InlineData("int x; x = \"str\";", "<1503> : Right hand of assignment expecting [int] got [string]")]
+        [InlineData("string s; s += 1;", "<1501> : Left hand of assignment should be numeric")]
+        [InlineData("bool b; b &&= 1;", "<1502> : Right hand of assignment should be boolean")]
+        [InlineData("int x; x @= \"a\";", "<1503> : Left hand of assignment should be a string")]
+        [InlineData("string s; s++;", "<1500> : Shorthand ++/-- requires numeric type")]
+        public void AssignmentOfTheWrongTypeIsRefused(string statements, string message)
+        {
+            Run r = Run.App("void main() { " + statements + " }");
+
+            Assert.Contains(message, r.Err);
+            Assert.Contains("epic fail", r.Err);
         }
     }
 }

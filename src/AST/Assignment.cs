@@ -78,7 +78,6 @@ namespace NotJavaScript.Tree {
 						if(!(t is Type_Real || t is Type_Integer)) {
 							System.Console.Error.WriteLine(Debug.ErrorPrefix(1500) + "Shorthand ++/-- requires numeric type");
 							throw new Exception("Invalidate Assignment Yo!"); }}}
-				}
 			else {
 				gType rt;
 				try { rt = exprR._TypeOf (E); }
@@ -125,6 +124,7 @@ namespace NotJavaScript.Tree {
 					}
 				}
 			}
+				}
 		}
 		
 		public void _PhpOf (Environment E, StringWriter O) {

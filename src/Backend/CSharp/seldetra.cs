@@ -294,6 +294,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
     public static readonly BitSet FOLLOW_returnz_in_statement2965 = new BitSet(new ulong[]{0x0000000000000002UL});
     public static readonly BitSet FOLLOW_block_in_statement2975 = new BitSet(new ulong[]{0x0000000000000002UL});
     public static readonly BitSet FOLLOW_15_in_statement2983 = new BitSet(new ulong[]{0x0000000000000002UL});
+    public static readonly BitSet FOLLOW_throwz_in_statement2990 = new BitSet(new ulong[]{0x0000000000000002UL});
     public static readonly BitSet FOLLOW_14_in_block3005 = new BitSet(new ulong[]{0x00004023F8FFC870UL, 0x000000000013BC00UL});
     public static readonly BitSet FOLLOW_statement_in_block3014 = new BitSet(new ulong[]{0x00004023F8FFC870UL, 0x000000000013BC00UL});
     public static readonly BitSet FOLLOW_16_in_block3023 = new BitSet(new ulong[]{0x0000000000000002UL});

@@ -453,6 +453,7 @@ public partial class NJSParserParser : Parser
             DatabaseConn db = null;
             Return y = null;
             Block z = null;
+            ThrowStatement th = null;
 
             try 
             {
@@ -612,6 +613,10 @@ public partial class NJSParserParser : Parser
             	else if ( (LA57_0 == 15) )
             	{
             	    alt57 = 12;
+            	}
+            	else if ( (LA57_0 == 83) )
+            	{
+            	    alt57 = 13;
             	}
             	else 
             	{
@@ -788,6 +793,20 @@ public partial class NJSParserParser : Parser
 
             	        }
             	        break;
+            	    case 13 :
+            	        // NJS.g: th= throwz
+            	        {
+            	        	PushFollow(FOLLOW_throwz_in_statement2990);
+            	        	th = throwz();
+            	        	followingStackPointer_--;
+            	        	if (failed) return value;
+            	        	if ( backtracking == 0 ) 
+            	        	{
+            	        	  value = th;
+            	        	}
+
+            	        }
+            	        break;
 
             	}
             }
@@ -829,7 +848,7 @@ public partial class NJSParserParser : Parser
             		    int alt58 = 2;
             		    int LA58_0 = input.LA(1);
 
-            		    if ( (LA58_0 == IDENT || LA58_0 == 74 || LA58_0 == 11 || (LA58_0 >= 4 && LA58_0 <= 6) || LA58_0 == 84 || LA58_0 == 79 || (LA58_0 >= 80 && LA58_0 <= 81) || (LA58_0 >= 17 && LA58_0 <= 23) || LA58_0 == 75 || (LA58_0 >= 27 && LA58_0 <= 33) || LA58_0 == 46 || LA58_0 == 37 || LA58_0 == 76 || LA58_0 == 77 || LA58_0 == 14 || LA58_0 == 15) )
+            		    if ( (LA58_0 == IDENT || LA58_0 == 74 || LA58_0 == 11 || (LA58_0 >= 4 && LA58_0 <= 6) || LA58_0 == 84 || LA58_0 == 79 || (LA58_0 >= 80 && LA58_0 <= 81) || (LA58_0 >= 17 && LA58_0 <= 23) || LA58_0 == 75 || (LA58_0 >= 27 && LA58_0 <= 33) || LA58_0 == 46 || LA58_0 == 37 || LA58_0 == 76 || LA58_0 == 77 || LA58_0 == 14 || LA58_0 == 15 || LA58_0 == 83) )
             		    {
             		        alt58 = 1;
             		    }

@@ -164,7 +164,7 @@ namespace NotJavaScript.Tree
 
     }
 
-    public class ArrayReference : Expression
+    public class ArrayReference : Expression, PhpOf2
     {
         public Expression expr;
         Expression index;

@@ -282,7 +282,7 @@ namespace NotJavaScript.Tree
                 Members[x]._PhpOf(E, O);
                 i++;
             }
-            O.Write("))");
+            O.Write(")");
         }
 
     }
