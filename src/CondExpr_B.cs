@@ -36,7 +36,7 @@ namespace NotJavaScript.Tree
 
 		public string php(Environment E)
 		{
-			return Left.php(E) + Oper + Right.php(E);
+			return Left.php(E) + " " + Oper + " " + Right.php(E);
 		}
 	}
 }

@@ -59,6 +59,9 @@ namespace NotJavaScript.Tree
 			if (Where != null)
 				select += ".' WHERE " + Where.php(E) + "'";
 
+			if (Having != null)
+				select += ".' HAVING " + Having.php(E) + "'";
+
 			select += ".';'";
 			select = select.Replace(".''.", ".");
 			O.Write("SYSTEM_SELDETRA_sql('" + Space + "'," + select + ")");
