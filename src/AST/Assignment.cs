@@ -67,7 +67,6 @@ namespace NotJavaScript.Tree {
 				System.Console.Error.WriteLine(Debug.ErrorPrefix(1000) + "Expression could not type");
 				throw x; 
 			}
-			if(SimpleLeft()) {
 				if(I ) {
 					if(!(t is Type_Unknown)) {
 						if(!(t is Type_Real || t is Type_Integer)) {
@@ -124,7 +123,6 @@ namespace NotJavaScript.Tree {
 					}
 				}
 			}
-				}
 		}
 		
 		public void _PhpOf (Environment E, StringWriter O) {
