@@ -67,11 +67,19 @@ void main()
     print {a: 1, b: ""x""};
 }");
             string lib = r.Library;
-            Assert.Contains("echo(pow(2,3));echo(7%2);echo(-$a);echo(!$b);echo($b xor $b);echo($b&&$b||$b);", lib);
+            Assert.Contains("echo(pow(2,3));echo(7%2);echo((-$a));echo((!$b));echo($b xor $b);echo($b&&$b||$b);", lib);
             Assert.Contains("echo(strcmp(\"a\",\"b\")<0);echo(strcmp($s,\"x\")==0);echo($s.\"!\");", lib);
             Assert.Contains("echo(3.141592653589793);echo(3.25*$r);echo(strlen($s));echo(count($xs));echo($xs[1]);", lib);
             Assert.Contains("$p=new CONTRACT_P();$p->x=1;echo($p->x);", lib);
             Assert.Contains("echo($a>1?1:2);$q=NULL;print_r(new app_NS_0_OBJECT(1,\"x\"));}", lib);
+        }
+
+        [Fact]
+        public void UnaryMinusAfterMinusStaysApart()
+        {
+            Run r = Run.App("void main() { int x = 5; print x - -1; print - -x; }");
+
+            Assert.Contains("echo($x-(-1));echo((-(-$x)));", r.Library);
         }
 
         [Fact]

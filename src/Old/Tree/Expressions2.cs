@@ -387,8 +387,9 @@ namespace NotJavaScript.Tree
 
             _TypeOf(E);
 
-            O.Write(_PhpOperator(Operation));
+            O.Write("(" + _PhpOperator(Operation));
             expr._PhpOf(E, O);
+            O.Write(")");
         }
 
     }
