@@ -62,13 +62,17 @@ namespace NotJavaScript.Tree
   {
     string Ident;
     string Here;
-    bool Export;
+    public bool Export;
     Type_Functional Typ;
     public ServiceImport(bool export,string idPHP,string idNJS,gType T)
     {
       if(!(T is Type_Functional))
         throw new Exception("Functional!");
       Export=export;Ident=idPHP;Here=idNJS;Typ=T as Type_Functional;
+    }
+    public string _Prototype(string ns)
+    {
+      return "link "+ns+"_NS_"+Here+" -> "+Typ.str()+";";
     }
     public void Compile(Environment E)
     {

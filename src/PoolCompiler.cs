@@ -46,6 +46,11 @@ namespace NotJavaScript.Tree
 						if((gd as NamedFunction).Export)
 							nsFile.WriteLine((gd as NamedFunction)._Prototype(nsName));
 					}
+					if(gd is ServiceImport)
+					{
+						if((gd as ServiceImport).Export)
+							nsFile.WriteLine((gd as ServiceImport)._Prototype(nsName));
+					}
 				}
 			}
 			

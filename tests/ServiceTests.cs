@@ -22,6 +22,18 @@ void main() { print upper(""abc""); string->string f = upper; print f(""x""); pr
         }
 
         [Fact]
+        public void ExportedServiceIsLinkedIntoTheNamespaceFile()
+        {
+            Run r = new Run("",
+                "seldetra.make", "lib\napp\n",
+                "lib.seldetra", "service export str_repeat as rep under (string,int)->string;\nservice export strtoupper as upper under string->string;\nservice strrev as rev under string->string;\n",
+                "app.seldetra", "use lib;\nvoid main() { print lib::rep(\"-\", 3); string->string f = lib::upper; }\n");
+
+            Assert.Equal("link lib_NS_rep -> (string,int)->string;\nlink lib_NS_upper -> string->string;\n", r.File("lib.namespace.seldetra").Replace("\r", ""));
+            Assert.Contains("require_once(\"lib.library.php\");function main(){echo(lib_NS_rep(\"-\",3));$f=new FUNPTR_lib_NS_upper();}", r.Library);
+        }
+
+        [Fact]
         public void ServiceUnderANonFunctionTypeFails()
         {
             Run r = Run.App("service strlen as len under int;\nvoid main() { }");
