@@ -280,7 +280,7 @@ namespace NotJavaScript.Tree
 					
 					foreach(Field x in Args)
 					{
-						sw2.WriteLine("\tq += '&"+x.Name+"='+o."+x.Name+";");
+						sw2.WriteLine("\tq += '&"+x.Name+"='+encodeURIComponent(o."+x.Name+");");
 					}
 					sw2.WriteLine("\tajax.simple"+method+"('"+ns+".driver.php',q);");
 					sw2.WriteLine("};");

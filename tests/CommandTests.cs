@@ -31,7 +31,7 @@ export get void both(int n) { print n; }");
             Assert.DoesNotContain("\"add\"", driver);
 
             string js = r.File("app.remote.js").Replace("\r", "");
-            Assert.Contains("app.show_GET = function(o)\n{\n\tvar q = 'cmd=show';\n\tq += '&name='+o.name;\n\tq += '&n='+o.n;\n\tajax.simpleGET('app.driver.php',q);\n};", js);
+            Assert.Contains("app.show_GET = function(o)\n{\n\tvar q = 'cmd=show';\n\tq += '&name='+encodeURIComponent(o.name);\n\tq += '&n='+encodeURIComponent(o.n);\n\tajax.simpleGET('app.driver.php',q);\n};", js);
             Assert.Contains("app.save_POST = function(o)", js);
             Assert.Contains("ajax.simplePOST('app.driver.php',q);", js);
         }

@@ -58,7 +58,7 @@ namespace Seldetra.Tests
 void main()
 {
     int a = 7; real r = 1.5; string s = ""ab""; bool b = true; int[] xs = [1, 2];
-    print 2 ^ 3; print 7 % 2; print -a; print !b; print b ^^ b; print b && b || b;
+    print 2 ^ 3; print 7 % 2; print -a; print !b; print b ^^ b; print b && b || b; b = b ^^ b;
     print ""a"" < ""b""; print s == ""x""; print s @ ""!"";
     print pi; print 3.25 * r; print s.length; print xs.length; print xs[1];
     P p = new P; p.x = 1; print p.x;
@@ -67,7 +67,7 @@ void main()
     print {a: 1, b: ""x""};
 }");
             string lib = r.Library;
-            Assert.Contains("echo(pow(2,3));echo(7%2);echo((-$a));echo((!$b));echo($b xor $b);echo($b&&$b||$b);", lib);
+            Assert.Contains("echo(pow(2,3));echo(7%2);echo((-$a));echo((!$b));echo(($b xor $b));echo($b&&$b||$b);$b=($b xor $b);", lib);
             Assert.Contains("echo(strcmp(\"a\",\"b\")<0);echo(strcmp($s,\"x\")==0);echo($s.\"!\");", lib);
             Assert.Contains("echo(3.141592653589793);echo(3.25*$r);echo(strlen($s));echo(count($xs));echo($xs[1]);", lib);
             Assert.Contains("$p=new CONTRACT_P();$p->x=1;echo($p->x);", lib);
@@ -85,30 +85,33 @@ void main()
         [Fact]
         public void ClosuresCaptureVariablesAndFunctionsAreValues()
         {
-            Run r = Run.App(@"int inc(int v) { return v + 1; }
+            Run r = Run.App(@"contract P { int x; };
+int inc(int v) { return v + 1; }
 void main()
 {
-    int k = 2;
+    int k = 2; P p = new P;
     int->int f = inc; print f(1);
     int->int g = function int (int y) { return y + k; };
     print g(3);
+    int->int h = function int (int y) { return y + p.x; };
 }");
             string lib = r.Library;
             Assert.Contains("class CLOSURE_app_0{	private $_k;	public function Ev($y)	{		$k=$this->_k;", lib);
             Assert.Contains("$f=new FUNPTR_app_NS_inc();echo(_I_($f)->Ev(1));", lib);
             Assert.Contains("$g=new CLOSURE_app_0($k);echo(_I_($g)->Ev(3));", lib);
+            Assert.Contains("$h=new CLOSURE_app_1($p);", lib);
         }
     
         [Fact]
         public void ElementAndMemberAssignments()
         {
-            Run r = Run.App(@"contract P { int x; };
+            Run r = Run.App(@"contract P { int x; bool b; };
 void main()
 {
     int[][] m = [[1,2],[3,4]]; m[0][1] = 5;
-    P[] ps = new P[]; ps[0] = new P; ps[0].x++; ps[0].x -= 2;
+    P[] ps = new P[]; ps[0] = new P; ps[0].x++; ps[0].x -= 2; ps[0].b ^^= true;
 }");
-            Assert.Contains("_S_($m[0],1,5);$ps=array();$ps[0]=new CONTRACT_P();$ps[0]->x=$ps[0]->x+1;$ps[0]->x=$ps[0]->x-2;", r.Library);
+            Assert.Contains("_S_($m[0],1,5);$ps=array();$ps[0]=new CONTRACT_P();$ps[0]->x=$ps[0]->x+1;$ps[0]->x=$ps[0]->x-2;$ps[0]->b=($ps[0]->b xor TRUE);", r.Library);
         }
 
         [Theory]

@@ -18,7 +18,7 @@ namespace Seldetra.Tests
         {
             Run r = Run.App("void main() { int x = 1; bool b = true; x-=1; x--; print x>=1; print x==1; b^^=b; print b^^b; b||=b; int->int f; }");
 
-            Assert.Contains("$x-=1;$x--;echo($x>=1);echo($x==1);$b^=$b;echo($b xor $b);$b|=$b;", r.Library);
+            Assert.Contains("$x-=1;$x--;echo($x>=1);echo($x==1);$b^=$b;echo(($b xor $b));$b|=$b;", r.Library);
         }
 
         [Fact]

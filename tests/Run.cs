@@ -6,7 +6,8 @@ namespace Seldetra.Tests
 {
     /// <summary>
     /// Runs the built seldetra program, as a user does, in a new temporary
-    /// folder that holds the given files (name, text, name, text, ...).
+    /// folder that holds the given files (name, text, name, text, ...),
+    /// in a culture whose decimal separator is a comma.
     /// </summary>
     public sealed class Run
     {
@@ -27,6 +28,7 @@ namespace Seldetra.Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             };
+            start.Environment["LC_ALL"] = "de_DE.UTF-8";
             start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "seldetra.dll"));
             foreach (string a in args.Split(' ', StringSplitOptions.RemoveEmptyEntries))
                 start.ArgumentList.Add(a);

@@ -191,7 +191,8 @@ namespace NotJavaScript.Tree {
 						(exprL as PhpOf2)._PhpOf2(E,O,Rx);
 					}
 					else {					
-					(exprL as PhpOf2)._PhpOf2(E,O,Lx + _PhpAssignOp2BinaryOp(AssOp) + Rx);
+					string Bx = Lx + _PhpAssignOp2BinaryOp(AssOp) + Rx;
+					(exprL as PhpOf2)._PhpOf2(E,O,AssOp.Equals("^^=") ? "(" + Bx + ")" : Bx);
 					}
 				}
 			}

@@ -96,7 +96,7 @@ namespace NotJavaScript.Tree
               {
                   if(E.Contracts.ContainsKey((T1 as Type_NamedType).Name))
                       T1 = E.Contracts[(T1 as Type_NamedType).Name];
-                  if(E.Enumerations.ContainsKey((T1 as Type_NamedType).Name))
+                  else if(E.Enumerations.ContainsKey((T1 as Type_NamedType).Name))
                       T1 = E.Enumerations[(T1 as Type_NamedType).Name];
               }
 

@@ -562,6 +562,12 @@ namespace NotJavaScript.Tree
                 }
             }
 
+            if (Operation.Equals("^^"))
+            {
+                PL = "(";
+                PR_ = ")";
+            }
+
             if (Operation.Equals("==") || Operation.Equals("!=") || Operation.Equals("<=") || Operation.Equals(">=") || Operation.Equals("<") || Operation.Equals(">"))
             {
                 if (exprL._TypeOf(E) is Type_String && exprR._TypeOf(E) is Type_String)

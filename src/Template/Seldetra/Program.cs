@@ -39,7 +39,7 @@ namespace Seldetra
                 String c = f.Substring(f.LastIndexOf('\\') + 1);
                 if (c.EndsWith(".seldetra", StringComparison.Ordinal))
                 {
-                    namespaces[kk].Add(c.Substring(0, c.Length - 5));
+                    namespaces[kk].Add(c.Substring(0, c.Length - 9));
                     kk++;
                     kk %= 4;
                 }

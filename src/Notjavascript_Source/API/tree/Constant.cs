@@ -97,7 +97,7 @@ namespace NotJavaScript.Tree
 
         public void _PhpOf(Environment E, StringWriter O)
         {
-            O.Write(Value);
+            O.Write(Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         public void _Map(Walk W) { }
     }
