@@ -1,5 +1,4 @@
 using Antlr.Runtime;
-using Ant_IToken = Antlr.Runtime.IToken;
 
 using NotJavaScript.Tree;
 
@@ -13,12 +12,12 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 	public ObjectReference objectref() {		// throws RecognitionException [264]
 		ObjectReference value = null;
 		
-		Ant_IToken ident=null;
+		IToken ident=null;
 		Tuple tup=null;
 
 		try {
 			{
-			ident=(Ant_IToken)input.LT(1);
+			ident=(IToken)input.LT(1);
 			Match(input,IDENT,FOLLOW_IDENT_in_objectref1356); if (failed) return value;
 			if ( backtracking == 0 ) {
 			 value = new ObjectReference(ident.Text,new DebugInformation(ident.Line,ident.CharPositionInLine)); 
@@ -68,9 +67,9 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 	public Expression ref_expr() {		// throws RecognitionException [264]
 
 		Expression value = null;
-		Ant_IToken l=null;
-		Ant_IToken o=null;
-		Ant_IToken r=null;
+		IToken l=null;
+		IToken o=null;
+		IToken r=null;
 		ObjectCons f = null;
 		SelectSQL ss = null;
 		Expression a = null;
@@ -172,13 +171,13 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			        	    case 1 :
 			        	        {
 			        	        {
-			        	        l=(Ant_IToken)input.LT(1);
+			        	        l=(IToken)input.LT(1);
 			        	        Match(input,24,FOLLOW_24_in_ref_expr1436); if (failed) return value;
 			        	        PushFollow(FOLLOW_expr_in_ref_expr1440);
 			        	        expr2 = expr();
 			        	        	followingStackPointer_--;
 			        	        	if (failed) return value;
-			        	        r=(Ant_IToken)input.LT(1);
+			        	        r=(IToken)input.LT(1);
 			        	        Match(input,25,FOLLOW_25_in_ref_expr1444); if (failed) return value;
 
 			        	        }
@@ -191,7 +190,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			        	    case 2 :
 			        	        {
 			        	        {
-			        	        o=(Ant_IToken)input.LT(1);
+			        	        o=(IToken)input.LT(1);
 			        	        Match(input,34,FOLLOW_34_in_ref_expr1459); if (failed) return value;
 			        	        PushFollow(FOLLOW_objectref_in_ref_expr1463);
 			        	        objectref3 = objectref();
@@ -238,7 +237,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 	public Expression unary() {		// throws RecognitionException [264]
 
 		Expression value = null;
-		Ant_IToken uo=null;
+		IToken uo=null;
 		Expression ref_expr4 = null;
 
 		try {
@@ -264,7 +263,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 				{
 				    case 1 :
 				        {
-				        uo=(Ant_IToken)input.LT(1);
+				        uo=(IToken)input.LT(1);
 				        Match(input,50,FOLLOW_50_in_unary1502); if (failed) return value;
 				        if ( backtracking == 0 ) {
 				        value = new Unary_Operation(uo.Text,value, new DebugInformation(uo.Line,uo.CharPositionInLine));
@@ -274,7 +273,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 				        break;
 				    case 2 :
 				        {
-				        uo=(Ant_IToken)input.LT(1);
+				        uo=(IToken)input.LT(1);
 				        Match(input,51,FOLLOW_51_in_unary1515); if (failed) return value;
 				        if ( backtracking == 0 ) {
 				        value = new Unary_Operation(uo.Text,value, new DebugInformation(uo.Line,uo.CharPositionInLine));
@@ -326,7 +325,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 	public Expression powe() {		// throws RecognitionException [264]
 
 		Expression value = null;
-		Ant_IToken o=null;
+		IToken o=null;
 		Expression a = null;
 		Expression b = null;
 
@@ -349,7 +348,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			{
 			    case 1 :
 			        {
-			        o=(Ant_IToken)input.LT(1);
+			        o=(IToken)input.LT(1);
 			        Match(input,52,FOLLOW_52_in_powe1563); if (failed) return value;
 			        PushFollow(FOLLOW_unary_in_powe1567);
 			        b = unary();
@@ -387,7 +386,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 	public Expression multe() {		// throws RecognitionException [264]
 
 		Expression value = null;
-		Ant_IToken o=null;
+		IToken o=null;
 		Expression a = null;
 		Expression b = null;
 
@@ -428,7 +427,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 				    case 1 :
 				        {
 				        {
-				        o=(Ant_IToken)input.LT(1);
+				        o=(IToken)input.LT(1);
 				        Match(input,53,FOLLOW_53_in_multe1602); if (failed) return value;
 
 				        }
@@ -446,7 +445,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 				    case 2 :
 				        {
 				        {
-				        o=(Ant_IToken)input.LT(1);
+				        o=(IToken)input.LT(1);
 				        Match(input,54,FOLLOW_54_in_multe1615); if (failed) return value;
 
 				        }
@@ -464,7 +463,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 				    case 3 :
 				        {
 				        {
-				        o=(Ant_IToken)input.LT(1);
+				        o=(IToken)input.LT(1);
 				        Match(input,55,FOLLOW_55_in_multe1628); if (failed) return value;
 
 				        }
@@ -511,7 +510,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 	public Expression adde() {		// throws RecognitionException [264]
 
 		Expression value = null;
-		Ant_IToken o=null;
+		IToken o=null;
 		Expression a = null;
 		Expression b = null;
 
@@ -543,7 +542,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 				    case 1 :
 				        {
 				        {
-				        o=(Ant_IToken)input.LT(1);
+				        o=(IToken)input.LT(1);
 				        Match(input,56,FOLLOW_56_in_adde1671); if (failed) return value;
 
 				        }
@@ -561,7 +560,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 				    case 2 :
 				        {
 				        {
-				        o=(Ant_IToken)input.LT(1);
+				        o=(IToken)input.LT(1);
 				        Match(input,50,FOLLOW_50_in_adde1684); if (failed) return value;
 
 				        }
@@ -608,7 +607,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 	public Expression rele() {		// throws RecognitionException [264]
 
 		Expression value = null;
-		Ant_IToken o=null;
+		IToken o=null;
 		Expression a = null;
 		Expression b = null;
 
@@ -660,7 +659,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			{
 			    case 1 :
 			        {
-			        o=(Ant_IToken)input.LT(1);
+			        o=(IToken)input.LT(1);
 			        Match(input,57,FOLLOW_57_in_rele1723); if (failed) return value;
 			        PushFollow(FOLLOW_adde_in_rele1727);
 			        b = adde();
@@ -674,7 +673,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			        break;
 			    case 2 :
 			        {
-			        o=(Ant_IToken)input.LT(1);
+			        o=(IToken)input.LT(1);
 			        Match(input,39,FOLLOW_39_in_rele1736); if (failed) return value;
 			        PushFollow(FOLLOW_adde_in_rele1740);
 			        b = adde();
@@ -688,7 +687,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			        break;
 			    case 3 :
 			        {
-			        o=(Ant_IToken)input.LT(1);
+			        o=(IToken)input.LT(1);
 			        Match(input,40,FOLLOW_40_in_rele1749); if (failed) return value;
 			        PushFollow(FOLLOW_adde_in_rele1753);
 			        b = adde();
@@ -702,7 +701,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			        break;
 			    case 4 :
 			        {
-			        o=(Ant_IToken)input.LT(1);
+			        o=(IToken)input.LT(1);
 			        Match(input,41,FOLLOW_41_in_rele1762); if (failed) return value;
 			        PushFollow(FOLLOW_adde_in_rele1766);
 			        b = adde();
@@ -716,7 +715,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			        break;
 			    case 5 :
 			        {
-			        o=(Ant_IToken)input.LT(1);
+			        o=(IToken)input.LT(1);
 			        Match(input,42,FOLLOW_42_in_rele1775); if (failed) return value;
 			        PushFollow(FOLLOW_adde_in_rele1779);
 			        b = adde();
@@ -730,7 +729,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			        break;
 			    case 6 :
 			        {
-			        o=(Ant_IToken)input.LT(1);
+			        o=(IToken)input.LT(1);
 			        Match(input,43,FOLLOW_43_in_rele1788); if (failed) return value;
 			        PushFollow(FOLLOW_adde_in_rele1792);
 			        b = adde();
@@ -768,7 +767,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 	public Expression cate() {		// throws RecognitionException [264]
 
 		Expression value = null;
-		Ant_IToken o=null;
+		IToken o=null;
 		Expression a = null;
 		Expression b = null;
 
@@ -795,7 +794,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 				{
 				    case 1 :
 				        {
-				        o=(Ant_IToken)input.LT(1);
+				        o=(IToken)input.LT(1);
 				        Match(input,58,FOLLOW_58_in_cate1828); if (failed) return value;
 				        PushFollow(FOLLOW_rele_in_cate1832);
 				        b = rele();
@@ -839,7 +838,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 	public Expression ande() {		// throws RecognitionException [264]
 
 		Expression value = null;
-		Ant_IToken o=null;
+		IToken o=null;
 		Expression a = null;
 		Expression b = null;
 
@@ -866,7 +865,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 				{
 				    case 1 :
 				        {
-				        o=(Ant_IToken)input.LT(1);
+				        o=(IToken)input.LT(1);
 				        Match(input,59,FOLLOW_59_in_ande1867); if (failed) return value;
 				        PushFollow(FOLLOW_cate_in_ande1871);
 				        b = cate();
@@ -910,7 +909,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 	public Expression ore() {		// throws RecognitionException [264]
 
 		Expression value = null;
-		Ant_IToken o=null;
+		IToken o=null;
 		Expression a = null;
 		Expression b = null;
 
@@ -937,7 +936,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 				{
 				    case 1 :
 				        {
-				        o=(Ant_IToken)input.LT(1);
+				        o=(IToken)input.LT(1);
 				        Match(input,60,FOLLOW_60_in_ore1906); if (failed) return value;
 				        PushFollow(FOLLOW_ande_in_ore1910);
 				        b = ande();
@@ -981,7 +980,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 	public Expression xore() {		// throws RecognitionException [264]
 
 		Expression value = null;
-		Ant_IToken o=null;
+		IToken o=null;
 		Expression a = null;
 		Expression b = null;
 
@@ -1008,7 +1007,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 				{
 				    case 1 :
 				        {
-				        o=(Ant_IToken)input.LT(1);
+				        o=(IToken)input.LT(1);
 				        Match(input,61,FOLLOW_61_in_xore1945); if (failed) return value;
 				        PushFollow(FOLLOW_ore_in_xore1949);
 				        b = ore();
@@ -1052,7 +1051,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 	public Expression expr() {		// throws RecognitionException [264]
 
 		Expression value = null;
-		Ant_IToken o=null;
+		IToken o=null;
 		Expression a = null;
 		Expression b = null;
 		Expression c = null;
@@ -1127,7 +1126,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			        {
 			            case 1 :
 			                {
-			                o=(Ant_IToken)input.LT(1);
+			                o=(IToken)input.LT(1);
 			                Match(input,62,FOLLOW_62_in_expr1982); if (failed) return value;
 			                PushFollow(FOLLOW_xore_in_expr1986);
 			                b = xore();

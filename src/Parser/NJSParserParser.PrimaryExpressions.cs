@@ -34,7 +34,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			int alt19 = 2;
 			int LA19_0 = input.LA(1);
 
-			if ( (LA19_0 == 4) )
+			if ( (LA19_0 == IDENT) )
 			{
 				alt19 = 1;
 			}
@@ -45,7 +45,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 				case 1 :
 					{
 					b = (IToken)input.LT(1);
-					Match(input,4,FOLLOW_IDENT_in_inline_object734); if (failed) return value;
+					Match(input,IDENT,FOLLOW_IDENT_in_inline_object734); if (failed) return value;
 					f1 = (IToken)input.LT(1);
 					Match(input,36,FOLLOW_36_in_inline_object738); if (failed) return value;
 					PushFollow(FOLLOW_expr_in_inline_object742);
@@ -71,7 +71,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 
 						Match(input,12,FOLLOW_12_in_inline_object750); if (failed) return value;
 						c = (IToken)input.LT(1);
-						Match(input,4,FOLLOW_IDENT_in_inline_object754); if (failed) return value;
+						Match(input,IDENT,FOLLOW_IDENT_in_inline_object754); if (failed) return value;
 						g1 = (IToken)input.LT(1);
 						Match(input,36,FOLLOW_36_in_inline_object758); if (failed) return value;
 						PushFollow(FOLLOW_expr_in_inline_object762);
@@ -134,7 +134,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			int alt21 = 2;
 			int LA21_0 = input.LA(1);
 
-			if ( ((LA21_0 >= 4 && LA21_0 <= 6) || LA21_0 == 11 || LA21_0 == 14 || LA21_0 == 24 || (LA21_0 >= 27 && LA21_0 <= 33) || LA21_0 == 35 || LA21_0 == 37 || LA21_0 == 46 || (LA21_0 >= 50 && LA21_0 <= 51)) )
+			if ( ((LA21_0 >= IDENT && LA21_0 <= STCON) || LA21_0 == 11 || LA21_0 == 14 || LA21_0 == 24 || (LA21_0 >= 27 && LA21_0 <= 33) || LA21_0 == 35 || LA21_0 == 37 || LA21_0 == 46 || (LA21_0 >= 50 && LA21_0 <= 51)) )
 			{
 				alt21 = 1;
 			}
@@ -253,7 +253,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			int alt23 = 2;
 			int LA23_0 = input.LA(1);
 
-			if ( (LA23_0 == 7) )
+			if ( (LA23_0 == IDENTF) )
 			{
 				alt23 = 1;
 			}
@@ -274,7 +274,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			    case 1 :
 			        {
 			        x = (IToken)input.LT(1);
-			        Match(input,7,FOLLOW_IDENTF_in_cond_p903); if (failed) return value;
+			        Match(input,IDENTF,FOLLOW_IDENTF_in_cond_p903); if (failed) return value;
 			        if ( backtracking==0 ) 
 			        {
 			           value = new NotJavaScript.Tree.Cond_Field(x.Text); 
@@ -340,7 +340,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 					{
 					int LA24_1 = input.LA(2);
 
-					if ( (LA24_1 == 7) )
+					if ( (LA24_1 == IDENTF) )
 					{
 						alt24 = 1;
 					}
@@ -348,7 +348,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 					{
 						int LA24_9 = input.LA(3);
 
-						if ( (LA24_9 == 4) )
+						if ( (LA24_9 == IDENT) )
 						{
 							switch ( input.LA(4) ) 
 							{
@@ -381,7 +381,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 							}
 
 						}
-						else if ( ((LA24_9 >= 5 && LA24_9 <= 6) || LA24_9 == 11 || LA24_9 == 14 || LA24_9 == 24 || (LA24_9 >= 27 && LA24_9 <= 33) || LA24_9 == 35 || LA24_9 == 37 || LA24_9 == 46 || (LA24_9 >= 50 && LA24_9 <= 51)) )
+						else if ( ((LA24_9 >= INTEGER && LA24_9 <= STCON) || LA24_9 == 11 || LA24_9 == 14 || LA24_9 == 24 || (LA24_9 >= 27 && LA24_9 <= 33) || LA24_9 == 35 || LA24_9 == 37 || LA24_9 == 46 || (LA24_9 >= 50 && LA24_9 <= 51)) )
 						{
 							alt24 = 1;
 						}
@@ -392,7 +392,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 					{
 					int LA24_2 = input.LA(2);
 
-					if ( (LA24_2 == 7 || LA24_2 == 14) )
+					if ( (LA24_2 == IDENTF || LA24_2 == 14) )
 					{
 						alt24 = 2;
 					}
@@ -402,7 +402,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 					{
 					int LA24_3 = input.LA(2);
 
-					if ( (LA24_3 == 7 || LA24_3 == 14) )
+					if ( (LA24_3 == IDENTF || LA24_3 == 14) )
 					{
 						alt24 = 3;
 					}
@@ -412,7 +412,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 					{
 					int LA24_4 = input.LA(2);
 
-					if ( (LA24_4 == 7 || LA24_4 == 14) )
+					if ( (LA24_4 == IDENTF || LA24_4 == 14) )
 					{
 						alt24 = 4;
 					}
@@ -422,7 +422,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 					{
 					int LA24_5 = input.LA(2);
 
-					if ( (LA24_5 == 7 || LA24_5 == 14) )
+					if ( (LA24_5 == IDENTF || LA24_5 == 14) )
 					{
 						alt24 = 5;
 					}
@@ -432,7 +432,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 					{
 					int LA24_6 = input.LA(2);
 
-					if ( (LA24_6 == 7 || LA24_6 == 14) )
+					if ( (LA24_6 == IDENTF || LA24_6 == 14) )
 					{
 						alt24 = 6;
 					}
@@ -693,7 +693,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			{
 				alt27 = 1;
 			}
-			else if ( (LA27_0 == 4) )
+			else if ( (LA27_0 == IDENT) )
 			{
 				alt27 = 2;
 			}
@@ -715,10 +715,10 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			        if (failed) return value;
 			        Match(input,36,FOLLOW_36_in_selectSF1148); if (failed) return value;
 			        x = (IToken)input.LT(1);
-			        Match(input,4,FOLLOW_IDENT_in_selectSF1152); if (failed) return value;
+			        Match(input,IDENT,FOLLOW_IDENT_in_selectSF1152); if (failed) return value;
 			        Match(input,12,FOLLOW_12_in_selectSF1154); if (failed) return value;
 			        y = (IToken)input.LT(1);
-			        Match(input,4,FOLLOW_IDENT_in_selectSF1158); if (failed) return value;
+			        Match(input,IDENT,FOLLOW_IDENT_in_selectSF1158); if (failed) return value;
 			        if ( backtracking==0 ) 
 			        {
 			           value = new NotJavaScript.Tree.SelectSQL(t, x.Text, y.Text); 
@@ -729,10 +729,10 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			    case 2 :
 			        {
 			        x = (IToken)input.LT(1);
-			        Match(input,4,FOLLOW_IDENT_in_selectSF1169); if (failed) return value;
+			        Match(input,IDENT,FOLLOW_IDENT_in_selectSF1169); if (failed) return value;
 			        Match(input,12,FOLLOW_12_in_selectSF1171); if (failed) return value;
 			        y = (IToken)input.LT(1);
-			        Match(input,4,FOLLOW_IDENT_in_selectSF1175); if (failed) return value;
+			        Match(input,IDENT,FOLLOW_IDENT_in_selectSF1175); if (failed) return value;
 			        if ( backtracking==0 ) 
 			        {
 			           value = new NotJavaScript.Tree.SelectSQL(x.Text, y.Text); 
@@ -903,7 +903,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			    case 1 :
 			        {
 			        a = (IToken)input.LT(1);
-			        Match(input,4,FOLLOW_IDENT_in_primary_expr1253); if (failed) return value;
+			        Match(input,IDENT,FOLLOW_IDENT_in_primary_expr1253); if (failed) return value;
 			        if ( backtracking==0 ) 
 			        {
 			           value = new NotJavaScript.Tree.Variable("", a.Text, new DebugInformation(a.Line, a.CharPositionInLine)); 
@@ -921,7 +921,7 @@ public partial class NJSParserParser : Antlr.Runtime.Parser
 			                {
 			                Match(input,49,FOLLOW_49_in_primary_expr1263); if (failed) return value;
 			                c = (IToken)input.LT(1);
-			                Match(input,4,FOLLOW_IDENT_in_primary_expr1267); if (failed) return value;
+			                Match(input,IDENT,FOLLOW_IDENT_in_primary_expr1267); if (failed) return value;
 			                if ( backtracking==0 ) 
 			                {
 			                   value = new NotJavaScript.Tree.Variable(a.Text, c.Text, new DebugInformation(a.Line, a.CharPositionInLine)); 

@@ -60,7 +60,7 @@ public partial class NJSParserParser : Parser
             				throw nvae_d55s1;
             			}
             		}
-            		else if ( ((LA55_0 >= 5 && LA55_0 <= 6) || LA55_0 == 11 || (LA55_0 >= 14 && LA55_0 <= 15) || (LA55_0 >= 17 && LA55_0 <= 23) || (LA55_0 >= 27 && LA55_0 <= 33) || LA55_0 == 37 || LA55_0 == 46) )
+            		else if ( ((LA55_0 >= INTEGER && LA55_0 <= STCON) || LA55_0 == 11 || (LA55_0 >= 14 && LA55_0 <= 15) || (LA55_0 >= 17 && LA55_0 <= 23) || (LA55_0 >= 27 && LA55_0 <= 33) || LA55_0 == 37 || LA55_0 == 46) )
             		{
             			alt55 = 2;
             		}
@@ -106,7 +106,7 @@ public partial class NJSParserParser : Parser
             		        	int alt53 = 2;
             		        	int LA53_0 = input.LA(1);
 
-            		        	if ( ((LA53_0 >= 4 && LA53_0 <= 6) || LA53_0 == 11 || LA53_0 == 14 || LA53_0 == 24 || (LA53_0 >= 27 && LA53_0 <= 33) || LA53_0 == 35 || LA53_0 == 37 || LA53_0 == 46 || (LA53_0 >= 50 && LA53_0 <= 51)) )
+            		        	if ( ((LA53_0 >= IDENT && LA53_0 <= STCON) || LA53_0 == 11 || LA53_0 == 14 || LA53_0 == 24 || (LA53_0 >= 27 && LA53_0 <= 33) || LA53_0 == 35 || LA53_0 == 37 || LA53_0 == 46 || (LA53_0 >= 50 && LA53_0 <= 51)) )
             		        	{
             		        	    alt53 = 1;
             		        	}
@@ -134,7 +134,7 @@ public partial class NJSParserParser : Parser
             		        	int alt54 = 2;
             		        	int LA54_0 = input.LA(1);
 
-            		        	if ( (LA54_0 == IDENT || LA54_0 == 11 || (LA54_0 >= 4 && LA54_0 <= 6) || (LA54_0 >= 27 && LA54_0 <= 33) || LA54_0 == 37 || LA54_0 == 46) )
+            		        	if ( (LA54_0 == IDENT || LA54_0 == 11 || (LA54_0 >= IDENT && LA54_0 <= STCON) || (LA54_0 >= 27 && LA54_0 <= 33) || LA54_0 == 37 || LA54_0 == 46) )
             		        	{
             		        	    alt54 = 1;
             		        	}
@@ -497,7 +497,7 @@ public partial class NJSParserParser : Parser
             	        {
             	            alt57 = 1;
             	        }
-            	        else if ( ((LA57_21 >= 4 && LA57_21 <= 6) || LA57_21 == 11 || LA57_21 == 14 || LA57_21 == 24 || (LA57_21 >= 27 && LA57_21 <= 33) || LA57_21 == 35 || LA57_21 == 37 || LA57_21 == 46 || (LA57_21 >= 50 && LA57_21 <= 51)) )
+            	        else if ( ((LA57_21 >= IDENT && LA57_21 <= STCON) || LA57_21 == 11 || LA57_21 == 14 || LA57_21 == 24 || (LA57_21 >= 27 && LA57_21 <= 33) || LA57_21 == 35 || LA57_21 == 37 || LA57_21 == 46 || (LA57_21 >= 50 && LA57_21 <= 51)) )
             	        {
             	            alt57 = 4;
             	        }
@@ -582,7 +582,7 @@ public partial class NJSParserParser : Parser
             	{
             	    alt57 = 3;
             	}
-            	else if ( ((LA57_0 >= 5 && LA57_0 <= 6) || (LA57_0 >= 27 && LA57_0 <= 33) || LA57_0 == 37 || LA57_0 == 46) )
+            	else if ( ((LA57_0 >= INTEGER && LA57_0 <= STCON) || (LA57_0 >= 27 && LA57_0 <= 33) || LA57_0 == 37 || LA57_0 == 46) )
             	{
             	    alt57 = 4;
             	}
@@ -848,7 +848,7 @@ public partial class NJSParserParser : Parser
             		    int alt58 = 2;
             		    int LA58_0 = input.LA(1);
 
-            		    if ( (LA58_0 == IDENT || LA58_0 == 74 || LA58_0 == 11 || (LA58_0 >= 4 && LA58_0 <= 6) || LA58_0 == 84 || LA58_0 == 79 || (LA58_0 >= 80 && LA58_0 <= 81) || (LA58_0 >= 17 && LA58_0 <= 23) || LA58_0 == 75 || (LA58_0 >= 27 && LA58_0 <= 33) || LA58_0 == 46 || LA58_0 == 37 || LA58_0 == 76 || LA58_0 == 77 || LA58_0 == 14 || LA58_0 == 15 || LA58_0 == 83) )
+            		    if ( (LA58_0 == IDENT || LA58_0 == 74 || LA58_0 == 11 || (LA58_0 >= IDENT && LA58_0 <= STCON) || LA58_0 == 84 || LA58_0 == 79 || (LA58_0 >= 80 && LA58_0 <= 81) || (LA58_0 >= 17 && LA58_0 <= 23) || LA58_0 == 75 || (LA58_0 >= 27 && LA58_0 <= 33) || LA58_0 == 46 || LA58_0 == 37 || LA58_0 == 76 || LA58_0 == 77 || LA58_0 == 14 || LA58_0 == 15 || LA58_0 == 83) )
             		    {
             		        alt58 = 1;
             		    }
