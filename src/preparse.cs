@@ -13,7 +13,6 @@ namespace NotJavaScript
         public static string PrepareFile(string gs, ICommentHandler H)
         {
             System.IO.StringReader tr = new System.IO.StringReader(gs);
-            string res = "" + (char)13 + (char)10;
             System.IO.StringWriter tw = new System.IO.StringWriter();
 
             string lin = tr.ReadLine();

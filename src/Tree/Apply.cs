@@ -69,7 +69,6 @@ namespace NotJavaScript.Tree
 
           string cn = E.CurrentNameSpace + "_" + E.AnonyClassCounter;
           string C0 = "";
-          string C3 = "";
           int C1 = 0;
 
           foreach( Field F in args.Args)
@@ -81,8 +80,6 @@ namespace NotJavaScript.Tree
               }
               C0 += "$"+F.Name;
 
-              C3 += ",";
-              C3 += "$" + F.Name;
                   C1++;
           }
 
@@ -113,7 +110,6 @@ namespace NotJavaScript.Tree
 
           E.WriteLine("class CLOSURE_" + cn);
           E.WriteLine("{");
-          string Cx = "";
           string CX2 = "";
           foreach(string External in req)
           {
@@ -136,7 +132,7 @@ namespace NotJavaScript.Tree
                   E.WriteLine("		$" + External + "=$this->_" + External + ";");
 
               }
-          E.WriteLine("		" + SW.ToString().Trim().Replace(""+(char)10,""+(char)10+"		"));
+          E.WriteLine("		" + SW.ToString().Trim().Replace("\n","\n		"));
               E.WriteLine("	}");
           }
           else
@@ -204,7 +200,7 @@ namespace NotJavaScript.Tree
 
 
 
-      gType G=_TypeOf(E);
+      _TypeOf(E);
 
       if(expr is Variable)
       {

@@ -259,7 +259,7 @@ namespace NotJavaScript.Tree {
 		private Expression Ex;
 		public Print (Expression e) { Ex = e; }
 		public void _WellType(Environment E) {
-			gType t = Ex._TypeOf(E);
+			Ex._TypeOf(E);
 		}
 		public void _PhpOf(Environment E, StringWriter O) {
 			gType t = Ex._TypeOf(E);
@@ -595,7 +595,7 @@ namespace NotJavaScript.Tree {
 		}
 		public void _WellType(Environment E) {
 			try {
-				gType t = e._TypeOf(E);
+				e._TypeOf(E);
 					} catch(Exception x) {
 				System.Console.Error.WriteLine(Debug.ErrorPrefix(1000) + "Expression could not type");
 				throw x; 

@@ -52,7 +52,6 @@ namespace NotJavaScript.Tree
 
             E.Push();
 
-            int at = 0;
             O.WriteLine("{");
             foreach (Statement s in Statements)
             {

@@ -78,7 +78,6 @@ namespace NotJavaScript.Tree
         public void _PhpOf(Environment E, System.IO.StringWriter O)
         {
 
-            int at = 0;
             foreach (SingleDecl Z in Variables)
             {
                 E.Declare(Z.X, Typing);
@@ -97,7 +96,6 @@ namespace NotJavaScript.Tree
                     }
                 }
 
-                at++;
             }
 
         }

@@ -116,7 +116,7 @@ namespace NotJavaScript.Tree
         public void _PhpOf(Environment E, StringWriter O)
         {
 
-            gType R = _TypeOf(E);
+            _TypeOf(E);
 
 
             if (index.param != null)
@@ -226,7 +226,7 @@ namespace NotJavaScript.Tree
         public void _PhpOf(Environment E, StringWriter O)
         {
 
-            gType S = _TypeOf(E);
+            _TypeOf(E);
 
             if (expr is Variable)
             {
@@ -534,7 +534,7 @@ namespace NotJavaScript.Tree
         public void _PhpOf(Environment E, StringWriter O)
         {
 
-            gType T = _TypeOf(E);
+            _TypeOf(E);
 
             if (Operation.Equals("^"))
             {

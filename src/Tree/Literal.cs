@@ -35,7 +35,7 @@ namespace NotJavaScript.Tree
 
         public void _PhpOf(Environment E, StringWriter O)
         {
-        gType A = _TypeOf(E);
+        _TypeOf(E);
          if (E.isGlobalFunction(Var))        
          {
             if (Var.IndexOf("_NS_") >= 0)
