@@ -845,7 +845,7 @@ namespace NotJavaScript.Parser {
                                 if (failed)
                                     return value;
                                 if ( backtracking == 0 ) {
-                                    value.Ev(c);
+                                    value.SetValue(c);
                                 }
 
                             }
@@ -1023,7 +1023,7 @@ namespace NotJavaScript.Parser {
                             if (failed)
                                 return value;
                             if ( backtracking == 0 ) {
-                                value = new EmptyStatment();
+                                value = new EmptyStatement();
                             }
 
                         }

@@ -788,7 +788,7 @@ public partial class NJSParserParser : Parser
             	        	Match(input,15,FOLLOW_15_in_statement2983); if (failed) return value;
             	        	if ( backtracking == 0 ) 
             	        	{
-            	        	  value = new EmptyStatment();
+            	        	  value = new EmptyStatement();
             	        	}
 
             	        }

@@ -178,7 +178,7 @@ namespace NotJavaScript.Tree {
 					string x = L.ToString();
 					if(I) x=x+"+1";
 					if(D) x=x+"-1";
-					(exprL as PhpOf2)._PhpOf2(E,O,x);
+					(exprL as PhpAssignable)._PhpAssign(E,O,x);
 				} else {
 					StringWriter R = new StringWriter();
 					exprL._PhpOf(E,L);
@@ -188,11 +188,11 @@ namespace NotJavaScript.Tree {
 					string Rx = R.ToString();
 					
 					if(AssOp.Equals("=")) {
-						(exprL as PhpOf2)._PhpOf2(E,O,Rx);
+						(exprL as PhpAssignable)._PhpAssign(E,O,Rx);
 					}
 					else {					
 					string Bx = Lx + _PhpAssignOp2BinaryOp(AssOp) + Rx;
-					(exprL as PhpOf2)._PhpOf2(E,O,AssOp.Equals("^^=") ? "(" + Bx + ")" : Bx);
+					(exprL as PhpAssignable)._PhpAssign(E,O,AssOp.Equals("^^=") ? "(" + Bx + ")" : Bx);
 					}
 				}
 			}
@@ -223,7 +223,7 @@ namespace NotJavaScript.Tree {
 			Debug = di;
 			e = new Constant_Empty();
 		}
-		public void Ev(Expression x) { e = x; }
+		public void SetValue(Expression x) { e = x; }
 		public void _WellType(Environment E) {
 			if(E.CurrentReturnType is Type_Unit) {
 				if(e is Constant_Empty) return;

@@ -3,7 +3,7 @@ using System.IO;
 
 namespace NotJavaScript.Tree
 {
-    public class DotReference : Expression, PhpOf2
+    public class DotReference : Expression, PhpAssignable
     {
         public Expression expr;
         ObjectReference index;
@@ -152,7 +152,7 @@ namespace NotJavaScript.Tree
             }
         }
 
-        public void _PhpOf2(Environment E, StringWriter O, String A)
+        public void _PhpAssign(Environment E, StringWriter O, String A)
         {
 
             expr._PhpOf(E, O);
@@ -164,7 +164,7 @@ namespace NotJavaScript.Tree
 
     }
 
-    public class ArrayReference : Expression, PhpOf2
+    public class ArrayReference : Expression, PhpAssignable
     {
         public Expression expr;
         Expression index;
@@ -245,7 +245,7 @@ namespace NotJavaScript.Tree
             }
         }
 
-        public void _PhpOf2(Environment E, StringWriter O, String A)
+        public void _PhpAssign(Environment E, StringWriter O, String A)
         {
 
 			if (expr is Variable)

@@ -34,9 +34,9 @@ namespace NotJavaScript.Tree
 	}
 	
 	
-	public interface PhpOf2
+	public interface PhpAssignable
 	{
-		void _PhpOf2(Environment E,StringWriter O,string A);
+		void _PhpAssign(Environment E,StringWriter O,string A);
 	}
 
 	public interface ICondExpr

@@ -16,7 +16,7 @@ namespace NotJavaScript.Tree
     {
       return new Type_Functional(args._TypeOf(),returntype);
     }
-    public void Compile0(Environment E)
+    public void Register(Environment E)
     {
       E.AddFunction(name, _TypeOf());
     }
@@ -55,12 +55,12 @@ namespace NotJavaScript.Tree
         return returntype.str()+" "+ns+"_NS_"+name+args.str()+";";
     }
 
-    public void Compile0(Environment E)
+    public void Register(Environment E)
     {
       E.AddFunction(name, _TypeOf());
     }
 
-    public void Compile1(Environment E)
+    public void CompileBody(Environment E)
     {
         E.CurrentReturnType = returntype;
 

@@ -22,7 +22,7 @@ namespace NotJavaScript.Tree
         }
         public string _Prototype()
         {
-            return "" + Enum.str2(name) + ";";
+            return "" + Enum.strDeclaration(name) + ";";
         }
     }
 
@@ -54,7 +54,7 @@ namespace NotJavaScript.Tree
     }
     public string _Prototype()
     {
-        return "link " + Contract.str2(name) + ";";
+        return "link " + Contract.strDeclaration(name) + ";";
     }
   }
 

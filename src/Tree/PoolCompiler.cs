@@ -124,12 +124,12 @@ namespace NotJavaScript.Tree
 						if(gd is NamedPrototype)
 						{
 							NamedPrototype np=gd as NamedPrototype;
-							np.Compile0(Env);
+							np.Register(Env);
 						}
 						if(gd is NamedFunction)
 						{
 							NamedFunction nf=gd as NamedFunction;
-							nf.Compile0(Env);
+							nf.Register(Env);
 						}
 					}
 	
@@ -141,7 +141,7 @@ namespace NotJavaScript.Tree
 						{
 							NamedFunction nf=gd as NamedFunction;
 							if(nf.name.Equals("main")) isMain=true;
-							nf.Compile1(Env);
+							nf.CompileBody(Env);
 						}
 					}
 					

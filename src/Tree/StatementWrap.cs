@@ -4,7 +4,7 @@ namespace NotJavaScript.Tree
 {
     //A statment which has missing ';...
     
-    public class EmptyStatment : Statement
+    public class EmptyStatement : Statement
     {
         public void _PhpOf(Environment E, System.IO.StringWriter O)
         {

@@ -145,7 +145,7 @@ namespace NotJavaScript.Tree
         }
 
 
-        public String str2(String N)
+        public String strDeclaration(String N)
         {
             return "enum " + N + str();
         }
@@ -235,7 +235,7 @@ namespace NotJavaScript.Tree
             return rz;
         }
 
-        public String str2(String N)
+        public String strDeclaration(String N)
         {
             String rz = "contract " + N + " {";
             foreach (String x in Members.Keys)
