@@ -67,20 +67,20 @@ namespace NotJavaScript.Tree
 
           System.Collections.Generic.List<string> req = E2.GetExternalRequests();
 
-          string cn = E.CurrentNameSpace + "_" + E.AnonyClassCounter;
-          string C0 = "";
-          int C1 = 0;
+          string className = E.CurrentNameSpace + "_" + E.AnonyClassCounter;
+          string parameters = "";
+          int count = 0;
 
           foreach( Field F in args.Args)
           {
-              if(C1>0)
+              if(count>0)
               {
-                  C0+=",";
+                  parameters+=",";
                   
               }
-              C0 += "$"+F.Name;
+              parameters += "$"+F.Name;
 
-                  C1++;
+                  count++;
           }
 
           E2 = new Environment(false,E.Enumerations,E.Contracts,E.Functions,ReturnType,E.CurrentNameSpace);
@@ -108,14 +108,14 @@ namespace NotJavaScript.Tree
           SW = new System.IO.StringWriter();
           code._PhpOf(E2, SW);
 
-          E.WriteLine("class CLOSURE_" + cn);
+          E.WriteLine("class CLOSURE_" + className);
           E.WriteLine("{");
-          string CX2 = "";
+          string captures = "";
           foreach(string External in req)
           {
-              if(CX2.Length>0)
-              CX2 += ",";
-              CX2 += "$" + External;
+              if(captures.Length>0)
+              captures += ",";
+              captures += "$" + External;
           }
 
           foreach(string External in req)
@@ -123,7 +123,7 @@ namespace NotJavaScript.Tree
               E.WriteLine("	private $_"+External+";");
           }
 
-          E.WriteLine("	public function Ev(" + C0 + ")");
+          E.WriteLine("	public function Ev(" + parameters + ")");
           if(req.Count>0)
           {
               E.WriteLine("	{");
@@ -141,7 +141,7 @@ namespace NotJavaScript.Tree
           }
 
           //constructor
-          E.WriteLine("	public function __construct(" + CX2 + ")");
+          E.WriteLine("	public function __construct(" + captures + ")");
           E.WriteLine("	{");
           foreach(string External in req)
           {
@@ -152,7 +152,7 @@ namespace NotJavaScript.Tree
 
           E.WriteLine("}");
 
-          O.Write("new CLOSURE_"+cn+"("+CX2+")");
+          O.Write("new CLOSURE_"+className+"("+captures+")");
 
     }
   }

@@ -6,19 +6,19 @@ namespace NotJavaScript.Tree {
 		private Expression exprL;
 		private Expression exprR;
 		private string AssOp;
-		private bool I;
-		private bool D;
+		private bool Increment;
+		private bool Decrement;
 		private DebugInformation Debug;
 
 		public Assignment (Expression e, DebugInformation di) {
 			exprL = e;
-			I = D = false;
+			Increment = Decrement = false;
 			Debug = di;
 		}
 
 		public Assignment(Expression e) {
 			exprL = e;
-			I = D = false;
+			Increment = Decrement = false;
 		}
 
 		public void SetDebug(DebugInformation di){
@@ -30,8 +30,8 @@ namespace NotJavaScript.Tree {
 			exprR = e;
 		}
 
-		public void Inc () { I = true; }
-		public void Dec () { D = true; }
+		public void Inc () { Increment = true; }
+		public void Dec () { Decrement = true; }
 
 		public bool SimpleLeft () {
 			if(exprL is ArrayReference) return (exprL as ArrayReference).expr is Variable;
@@ -67,12 +67,12 @@ namespace NotJavaScript.Tree {
 				System.Console.Error.WriteLine(Debug.ErrorPrefix(1000) + "Expression could not type");
 				throw x; 
 			}
-				if(I ) {
+				if(Increment ) {
 					if(!(t is Type_Unknown)) {
 						if(!(t is Type_Real || t is Type_Integer)) {
 							System.Console.Error.WriteLine(Debug.ErrorPrefix(1500) + "Shorthand ++/-- requires numeric type");
 							throw new Exception("Invalidate Assignment Yo!"); }}}
-				else if(D ) {
+				else if(Decrement ) {
 					if(!(t is Type_Unknown)) {
 						if(!(t is Type_Real || t is Type_Integer)) {
 							System.Console.Error.WriteLine(Debug.ErrorPrefix(1500) + "Shorthand ++/-- requires numeric type");
@@ -129,12 +129,12 @@ namespace NotJavaScript.Tree {
 			if(SimpleLeft()) {
 				exprL._PhpOf(E,O);
 				gType t = exprL._TypeOf(E);
-				if(I ) {
+				if(Increment ) {
 					if(!(t is Type_Unknown)) {
 						if(!(t is Type_Real || t is Type_Integer)) {
 							throw new Exception("Invalidate Assignment Yo!"); }}
 					O.Write("++"); }
-				else if(D) {
+				else if(Decrement) {
 					if(!(t is Type_Unknown)) {
 						if(!(t is Type_Real || t is Type_Integer)) {
 							throw new Exception("Invalidate Assignment Yo!"); }}
@@ -173,11 +173,11 @@ namespace NotJavaScript.Tree {
 			} else {
 				StringWriter L = new StringWriter();
 
-				if(I || D) {
+				if(Increment || Decrement) {
 					exprL._PhpOf(E,L);
 					string x = L.ToString();
-					if(I) x=x+"+1";
-					if(D) x=x+"-1";
+					if(Increment) x=x+"+1";
+					if(Decrement) x=x+"-1";
 					(exprL as PhpAssignable)._PhpAssign(E,O,x);
 				} else {
 					StringWriter R = new StringWriter();
@@ -200,18 +200,18 @@ namespace NotJavaScript.Tree {
 	}
 	
 	public class AssignmentStatement : Statement {
-		private Assignment ass;
+		private Assignment assignment;
 		public AssignmentStatement(Assignment a) {
-			ass = a;
+			assignment = a;
 		}
 		
 		public void _PhpOf(Environment E, StringWriter O) {
-			ass._PhpOf(E,O);
+			assignment._PhpOf(E,O);
 			O.WriteLine(";");
 		}
 		
 		public void _WellType(Environment E) {
-			ass._WellType(E);
+			assignment._WellType(E);
 		}
 	}
 	

@@ -611,19 +611,19 @@ namespace NotJavaScript.Tree
 
     public class LogicChoice : Expression
     {
-        Expression A, B, C;
+        Expression Guard, BranchTrue, BranchFalse;
         DebugInformation Debug;
 
         public LogicChoice(Expression d, Expression e, Expression f, DebugInformation di)
         {
-            A = d; B = e; C = f; Debug = di;
+            Guard = d; BranchTrue = e; BranchFalse = f; Debug = di;
         }
 
         public void _Map(Walk W)
         {
-            A._Map(W);
-            B._Map(W);
-            C._Map(W);
+            Guard._Map(W);
+            BranchTrue._Map(W);
+            BranchFalse._Map(W);
         }
 
         public gType _TypeOf(Environment E)
@@ -633,7 +633,7 @@ namespace NotJavaScript.Tree
 
             try
             {
-                T_1 = A._TypeOf(E);
+                T_1 = Guard._TypeOf(E);
             }
             catch (Exception t)
             {
@@ -646,7 +646,7 @@ namespace NotJavaScript.Tree
                 gType T_2;
                 try
                 {
-                    T_2 = B._TypeOf(E);
+                    T_2 = BranchTrue._TypeOf(E);
                 }
                 catch (Exception t)
                 {
@@ -657,7 +657,7 @@ namespace NotJavaScript.Tree
                 gType T_3;
                 try
                 {
-                    T_3 = C._TypeOf(E);
+                    T_3 = BranchFalse._TypeOf(E);
                 }
                 catch (Exception t)
                 {
@@ -696,11 +696,11 @@ namespace NotJavaScript.Tree
         public void _PhpOf(Environment E, StringWriter O)
         {
 
-            A._PhpOf(E, O);
+            Guard._PhpOf(E, O);
             O.Write("?");
-            B._PhpOf(E, O);
+            BranchTrue._PhpOf(E, O);
             O.Write(":");
-            C._PhpOf(E, O);
+            BranchFalse._PhpOf(E, O);
         }
 
     }

@@ -55,7 +55,7 @@ namespace NotJavaScript.Tree
 			}
 			
 			public static Environment Compile(List<GlobalDecl> G,Chunky settings,
-				string ns,string libName,string driName,string asmName)
+				string ns,string libName,string driName,string remoteName)
 			{
 				try
 				{
@@ -161,8 +161,8 @@ namespace NotJavaScript.Tree
 					cmpFile.Flush();
 					cmpFile.Close();
 					
-					StreamWriter nsFile=new StreamWriter(asmName);
-					nsFile.WriteLine("var "+ns+" = new Object();");
+					StreamWriter remoteFile=new StreamWriter(remoteName);
+					remoteFile.WriteLine("var "+ns+" = new Object();");
 					
 					cmpFile=new StreamWriter(driName);
 					cmpFile.WriteLine("<?php ");
@@ -171,21 +171,21 @@ namespace NotJavaScript.Tree
 					cmpFile.WriteLine("require_once(\""+ns+".library.php\");");
 
 
-					int gon=0;
-					int gpn=0;
+					int getCount=0;
+					int postCount=0;
 					foreach(GlobalDecl gd in G)
 					{
 						if(gd is NamedFunction)
 						{
 							NamedFunction nf=gd as NamedFunction;
 							if(nf.Properties.CommandGET)
-								gon++;
+								getCount++;
 							if(nf.Properties.CommandPOST)
-								gpn++;
+								postCount++;
 						}
 					}
 					
-					if(gon>0)
+					if(getCount>0)
 					{
 						cmpFile.WriteLine("if(isset($_GET[\"cmd\"])) {");
 						foreach(GlobalDecl gd in G)
@@ -196,7 +196,7 @@ namespace NotJavaScript.Tree
 								if(nf.Properties.CommandGET)
 								{
 									cmpFile.WriteLine("if($_GET[\"cmd\"]==\""+nf.name+"\") {");
-									CompileFunctionDriver( "$_GET",nf.args.Args,ns,nf.name,cmpFile,nsFile,"GET" );
+									CompileFunctionDriver( "$_GET",nf.args.Args,ns,nf.name,cmpFile,remoteFile,"GET" );
 									cmpFile.WriteLine("exit;");
 									cmpFile.WriteLine("}");
 								}
@@ -205,7 +205,7 @@ namespace NotJavaScript.Tree
 						cmpFile.WriteLine("}");
 					}
 					
-					if(gpn>0)
+					if(postCount>0)
 					{
 						cmpFile.WriteLine("if(isset($_POST[\"cmd\"])) {");
 						foreach(GlobalDecl gd in G)
@@ -216,7 +216,7 @@ namespace NotJavaScript.Tree
 								if(nf.Properties.CommandPOST)
 								{
 									cmpFile.WriteLine("if($_POST[\"cmd\"]==\""+nf.name+"\") {");
-									CompileFunctionDriver( "$_POST",nf.args.Args,ns,nf.name,cmpFile,nsFile,"POST" );
+									CompileFunctionDriver( "$_POST",nf.args.Args,ns,nf.name,cmpFile,remoteFile,"POST" );
 									cmpFile.WriteLine("exit;");
 									cmpFile.WriteLine("}");
 								}
@@ -230,8 +230,8 @@ namespace NotJavaScript.Tree
 					cmpFile.Flush();
 					cmpFile.Close();
 					
-					nsFile.Flush();
-					nsFile.Close();
+					remoteFile.Flush();
+					remoteFile.Close();
 					return Env;
 				}
 				catch(Exception ex) { throw ex; }
@@ -240,7 +240,7 @@ namespace NotJavaScript.Tree
 
 			public static void CompileFunctionDriver(
 				string Arr,List<Field> Args,string ns,string fn,
-				StreamWriter sw,StreamWriter sw2,string method)
+				StreamWriter driverFile,StreamWriter remoteFile,string method)
 			{
 					string vars="";
 					foreach(Field x in Args)
@@ -248,23 +248,23 @@ namespace NotJavaScript.Tree
 						if(vars.Length>0) vars+=",";
 						vars+="$"+x.Name;
 						
-						sw.WriteLine("if(!isset("+Arr+"[\""+x.Name+"\"]))"+
+						driverFile.WriteLine("if(!isset("+Arr+"[\""+x.Name+"\"]))"+
 						             " { echo(\"alt:Missing Parameter: "+x.Name+" ["+x.Typ.str()+
 						             "] in "+ns+"::"+fn+"();\"); exit; }");
 
 						if(x.Typ is Type_Integer)
 						{
-							sw.WriteLine("$"+x.Name+"=intval("+Arr+"[\""+x.Name+"\"]);");
+							driverFile.WriteLine("$"+x.Name+"=intval("+Arr+"[\""+x.Name+"\"]);");
 						}
 						else
 						if(x.Typ is Type_Real)
 						{
-							sw.WriteLine("$"+x.Name+"=floatval("+Arr+"[\""+x.Name+"\"]);");
+							driverFile.WriteLine("$"+x.Name+"=floatval("+Arr+"[\""+x.Name+"\"]);");
 						}
 						else
 						if(x.Typ is Type_String)
 						{
-							sw.WriteLine("$"+x.Name+"="+Arr+"[\""+x.Name+"\"];");
+							driverFile.WriteLine("$"+x.Name+"="+Arr+"[\""+x.Name+"\"];");
 						}
 						else
 						{
@@ -272,18 +272,18 @@ namespace NotJavaScript.Tree
 						}
 					}
 
-					sw.WriteLine(ns+"_NS_"+fn+"("+vars+");");
+					driverFile.WriteLine(ns+"_NS_"+fn+"("+vars+");");
 
-					sw2.WriteLine(ns+"."+fn+"_"+method+" = function(o)");
-					sw2.WriteLine("{");
-					sw2.WriteLine("\tvar q = 'cmd="+fn+"';");
+					remoteFile.WriteLine(ns+"."+fn+"_"+method+" = function(o)");
+					remoteFile.WriteLine("{");
+					remoteFile.WriteLine("\tvar q = 'cmd="+fn+"';");
 					
 					foreach(Field x in Args)
 					{
-						sw2.WriteLine("\tq += '&"+x.Name+"='+encodeURIComponent(o."+x.Name+");");
+						remoteFile.WriteLine("\tq += '&"+x.Name+"='+encodeURIComponent(o."+x.Name+");");
 					}
-					sw2.WriteLine("\tajax.simple"+method+"('"+ns+".driver.php',q);");
-					sw2.WriteLine("};");
+					remoteFile.WriteLine("\tajax.simple"+method+"('"+ns+".driver.php',q);");
+					remoteFile.WriteLine("};");
 			}
 		}
 }

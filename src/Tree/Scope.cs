@@ -7,46 +7,46 @@ namespace NotJavaScript.Tree
     // Scope has a pointer to an enclosing Scope (or null if this is the top-most scope)
     public class Scope
     {
-        private SortedDictionary<String,gType> E;
-	private List<String> Rq;
+        private SortedDictionary<String,gType> Bindings;
+	private List<String> Requests;
         private Scope P;
         private bool VariableCollection = false;
 	
 	public Scope()
 	{
-            E = new SortedDictionary<String,gType>();
+            Bindings = new SortedDictionary<String,gType>();
             P = null;
 	}
 
         public List<String> GetExternalRequests()
         {
-            return Rq;
+            return Requests;
         }
 
 	public Scope(bool Collect)
 	{
                 VariableCollection = Collect;
-                if (VariableCollection) Rq = new List<String>();
-            E = new SortedDictionary<String,gType>();
+                if (VariableCollection) Requests = new List<String>();
+            Bindings = new SortedDictionary<String,gType>();
             P = null;
 	}
 
 	public Scope(Scope parent)
 	{
-            E = new SortedDictionary<String,gType>();
+            Bindings = new SortedDictionary<String,gType>();
             P = parent;
 	}
 	
         // x:T  must not be previously defined in this scope with a matching type.
 	public void Declare(String x, gType T, Environment Gamma)
 	{
-		if (!E.ContainsKey(x))
+		if (!Bindings.ContainsKey(x))
 		{
-			E.Add(x,T);
+			Bindings.Add(x,T);
 		}
 		else
 		{
-			if (!E[x].Suitable(Gamma,T) || !T.Suitable(Gamma,E[x]))
+			if (!Bindings[x].Suitable(Gamma,T) || !T.Suitable(Gamma,Bindings[x]))
 			{
 			    //do nothing.
 			}
@@ -62,9 +62,9 @@ namespace NotJavaScript.Tree
         // otherwise it returns the type 
         public gType FindType(String x)
         {
-            if (E.ContainsKey(x))
+            if (Bindings.ContainsKey(x))
             {
-                return E[x];
+                return Bindings[x];
             }
             if (P != null)
             {
@@ -72,7 +72,7 @@ namespace NotJavaScript.Tree
             }
             if (VariableCollection)
             {
-                if (!Rq.Contains(x)) Rq.Add(x);
+                if (!Requests.Contains(x)) Requests.Add(x);
                 return new Type_Unknown();
             }
             throw new Exception("Could not Find:"+x);
