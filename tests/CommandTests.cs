@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Seldetra.Tests
 {
-    /// <summary>SCOPE.md job 6: export, get and post function properties.</summary>
+    /// <summary>Export, get and post function properties.</summary>
     public class CommandTests
     {
         [Fact]

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Seldetra.Tests
 {
-    /// <summary>SCOPE.md job 4: comments are removed before parsing, strings keep theirs.</summary>
+    /// <summary>Comments are removed before parsing, strings keep theirs.</summary>
     public class CommentTests
     {
         [Fact]

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Seldetra.Tests
 {
-    /// <summary>SCOPE.md job 1: a file named on the command line compiles into four outputs.</summary>
+    /// <summary>A file named on the command line compiles into four outputs.</summary>
     public class CompileTests
     {
         [Fact]

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Seldetra.Tests
 {
-    /// <summary>SCOPE.md job 9: database blocks and select with where and having.</summary>
+    /// <summary>Database blocks and select with where and having.</summary>
     public class DatabaseTests
     {
         private const string User = "link contract User { int id; string name; int age; };\n";

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Seldetra.Tests
 {
-    /// <summary>SCOPE.md job 3: syntax and type errors, and a failed file's end.</summary>
+    /// <summary>Syntax and type errors, and a failed file's end.</summary>
     public class DiagnosticTests
     {
         [Fact]

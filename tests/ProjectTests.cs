@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Seldetra.Tests
 {
-    /// <summary>SCOPE.md jobs 2 and 5: seldetra.make projects, and use between namespaces.</summary>
+    /// <summary>seldetra.make projects, and use between namespaces.</summary>
     public class ProjectTests
     {
         [Fact]

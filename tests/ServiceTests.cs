@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Seldetra.Tests
 {
-    /// <summary>SCOPE.md job 8: PHP functions imported as services, service includes and links.</summary>
+    /// <summary>PHP functions imported as services, service includes and links.</summary>
     public class ServiceTests
     {
         [Fact]

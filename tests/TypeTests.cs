@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Seldetra.Tests
 {
-    /// <summary>SCOPE.md job 7: contracts, enums, arrays, tuples and function types.</summary>
+    /// <summary>Contracts, enums, arrays, tuples and function types.</summary>
     public class TypeTests
     {
         [Fact]
