@@ -15,10 +15,10 @@ namespace NotJavaScript
         public Chunk(String f, Chunky settings)
         {
 
-            Name = f.ToLower();
+            Name = Path.GetFileName(f).ToLower();
             if (Name.LastIndexOf(".")>=0)
             {
-                Name = Name.Substring(0, Name.IndexOf("."));
+                Name = Name.Substring(0, Name.LastIndexOf("."));
             }
 
             String data = PoolCompiler.ReadPool(f);
@@ -27,7 +27,7 @@ namespace NotJavaScript
 
             G = PoolCompiler.BuildPool(data);
 
-			StreamWriter sw = new StreamWriter( settings.NamespaceDestination + Name + ".namespace.seldetra");
+			using StreamWriter sw = new StreamWriter( settings.NamespaceDestination + Name + ".namespace.seldetra");
             PoolCompiler.CompileNamespaceDeclare(G, Name, sw);
 			sw.Flush ();
 			sw.Close ();

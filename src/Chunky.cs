@@ -23,7 +23,7 @@ namespace NotJavaScript
                 return;
             }
 
-            StreamReader SR = new StreamReader("seldetra.make");
+            using StreamReader SR = new StreamReader("seldetra.make");
             String line = SR.ReadLine();
 
             while (line != null)
@@ -65,7 +65,7 @@ namespace NotJavaScript
                 {
                     newBinds[i] = Binds[i];
                 }
-                newBinds[Binds.Length] = z.Trim().ToLower();
+                newBinds[Binds.Length] = z.Trim();
                 Binds = newBinds;
             }
         }

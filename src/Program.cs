@@ -42,10 +42,12 @@ namespace NotJavaScript
                     Console.WriteLine("I have done nothing");
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 Console.Error.WriteLine("-----------");
+                Console.Error.WriteLine(ex.Message);
                 Console.Error.WriteLine("epic fail");
+                System.Environment.ExitCode = 1;
             }
         }
 

@@ -87,7 +87,7 @@ namespace NotJavaScript
                                 int z;
                                 for (z = n + 1; !(x[z] == '/' && x[z - 1] == '*'); )
                                 {
-                                    z++;
+                                    if (++z >= x.Length) throw new System.Exception("Unclosed /* comment");
                                     if (x[z] < 30) nl += x[z];
                                     else nl += " ";
                                 }
@@ -97,7 +97,7 @@ namespace NotJavaScript
                                 rstring = rstring.Substring(0, n) + nl + rstring.Substring(z + 1);
 
 
-                                n = z + 1;
+                                n = z;
                             }
                         }
                 }

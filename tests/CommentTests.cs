@@ -8,9 +8,17 @@ namespace Seldetra.Tests
         [Fact]
         public void CommentsGoAndStringsKeepSlashes()
         {
-            Run r = Run.App("// top\nvoid main() { /* one\n two */ print \"a//b\"; // end\n print '/*c*/'; }\n");
+            Run r = Run.App("// top\nvoid main() { /* one\n two */ print \"a//b\"; // end\n print '/*c*/'; print /*d*/\"/*e*/\"; }\n");
 
-            Assert.Contains("function main(){echo(\"a//b\");echo('/*c*/');}", r.Library);
+            Assert.Contains("function main(){echo(\"a//b\");echo('/*c*/');echo(\"/*e*/\");}", r.Library);
+        }
+
+        [Fact]
+        public void UnclosedBlockCommentIsReported()
+        {
+            Run r = Run.App("void main() { }\n/* open\n");
+
+            Assert.Contains("Unclosed /* comment\nepic fail", r.Err.Replace("\r", ""));
         }
 
         [Fact]

@@ -29,7 +29,8 @@ namespace Seldetra.Tests
         {
             Run r = Run.App("get void f(bool b) { print b; }\n");
 
-            Assert.Contains("epic fail", r.Err);
+            Assert.Contains("command only takes int,string,real:\nepic fail", r.Err.Replace("\r", ""));
+            Assert.Equal(1, r.ExitCode);
         }
     }
 }

@@ -9,8 +9,8 @@ namespace Seldetra.Tests
         public void MakeFileBuildsIntoItsFolderAndUseImportsANamespace()
         {
             Run r = new Run("",
-                "seldetra.make", "path=out\nmath\napp.seldetra\n",
-                "math.seldetra", "contract Pair { int a; int b; };\nexport int sum(Pair p) { return p.a + p.b; }\n",
+                "seldetra.make", "path=out\nMath\napp.seldetra\n",
+                "Math.seldetra", "contract Pair { int a; int b; };\nexport int sum(Pair p) { return p.a + p.b; }\n",
                 "app.seldetra", "use math;\nvoid main() { Pair p = new Pair; p.a = 1; p.b = 2; print math::sum(p); }\n");
 
             foreach (string name in new[] { "math", "app" })
@@ -21,6 +21,19 @@ namespace Seldetra.Tests
             Assert.Contains("require_once(\"math.library.php\");", app);
             Assert.Contains("echo(math_NS_sum($p));", app);
             Assert.DoesNotContain("epic fail", r.Err);
+        }
+
+        [Fact]
+        public void ModuleIsNamedByItsFileWithoutPathOrExtension()
+        {
+            Run r = new Run("./app.seldetra app.v2.seldetra",
+                "app.seldetra", "get void f(int x) { print x; }\n",
+                "app.v2.seldetra", "void main() { }\n");
+
+            string driver = r.File("app.driver.php");
+            Assert.Contains("require_once(\"app.library.php\");", driver);
+            Assert.Contains("app_NS_f($x);", driver);
+            Assert.True(r.Has("app.v2.library.php"));
         }
 
         [Fact]

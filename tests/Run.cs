@@ -14,6 +14,7 @@ namespace Seldetra.Tests
         public readonly string Folder;
         public readonly string Out;
         public readonly string Err;
+        public readonly int ExitCode;
 
         public Run(string args, params string[] nameAndText)
         {
@@ -38,6 +39,7 @@ namespace Seldetra.Tests
                 Out = p.StandardOutput.ReadToEnd();
                 Err = err.Result;
                 p.WaitForExit();
+                ExitCode = p.ExitCode;
             }
         }
 

@@ -15,14 +15,14 @@ namespace Seldetra
         {
             this.Settings = s;
             Name = f.ToLower();
-            if (Name.LastIndexOf(".") >= 0)
+            if (Name.EndsWith(".seldetra", StringComparison.Ordinal))
             {
-                Name = Name.Substring(0, Name.IndexOf("."));
+                Name = Name.Substring(0, Name.Length - 9);
             }
             String pool = PoolCompiler.ReadPool(Name+".seldetra");
             Tree = PoolCompiler.BuildPool(pool);
 
-            StreamWriter ns = new StreamWriter(s.NamespaceDestination + Name + ".namespace.seldetra");
+            using StreamWriter ns = new StreamWriter(s.NamespaceDestination + Name + ".namespace.seldetra");
             PoolCompiler.CompileNamespaceDeclare(Tree, Name, ns);
             ns.Flush();
             ns.Close();

@@ -146,25 +146,25 @@ namespace NotJavaScript.Tree
 					}
 					
 					// code dumps
-					StreamWriter cmpFile=new StreamWriter(libName);
-					cmpFile.WriteLine("<?php ");
+					using StreamWriter libraryFile=new StreamWriter(libName);
+					libraryFile.WriteLine("<?php ");
 					
 					// Write the using file path library includes
 					foreach(string f in nsList)
 					{
-						cmpFile.WriteLine("require_once(\""+f+".library.php\");");
+						libraryFile.WriteLine("require_once(\""+f+".library.php\");");
 					}
 					
 					
-					Env.DumpHeader(cmpFile);
-					cmpFile.WriteLine("?>");
-					cmpFile.Flush();
-					cmpFile.Close();
+					Env.DumpHeader(libraryFile);
+					libraryFile.WriteLine("?>");
+					libraryFile.Flush();
+					libraryFile.Close();
 					
-					StreamWriter remoteFile=new StreamWriter(remoteName);
+					using StreamWriter remoteFile=new StreamWriter(remoteName);
 					remoteFile.WriteLine("var "+ns+" = new Object();");
 					
-					cmpFile=new StreamWriter(driName);
+					using StreamWriter cmpFile=new StreamWriter(driName);
 					cmpFile.WriteLine("<?php ");
 					
 					cmpFile.WriteLine("include(\""+"current.driver.seldetra.php\");");
